@@ -1,0 +1,48 @@
+using UnityEngine;
+
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Explicit values keep serialized fields meaning the same thing if members are reordered.
+	/// </summary>
+	public enum Trigger
+	{
+		OnClick					= 0,
+		OnHover					= 1,
+		OnPress					= 2,
+		OnHoverTrue				= 3,
+		OnHoverFalse			= 4,
+		OnPressTrue				= 5,
+		OnPressFalse			= 6,
+		OnActivate				= 7,
+		OnActivateTrue			= 8,
+		OnActivateFalse			= 9,
+		OnDoubleClick			= 10,
+		OnSelect				= 11,
+		OnSelectTrue			= 12,
+		OnSelectFalse			= 13,
+	}
+	public enum Direction
+	{
+		/// <summary>
+		/// The sign gives the play direction, and 0 toggles.
+		/// </summary>
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1,
+	}
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// Uses the same sign rule as Direction.
+		/// </summary>
+		DisableAfterReverse = -1,
+		DoNotDisable		= 0,
+		DisableAfterForward = 1,
+	}
+	public enum EnableCondition
+	{
+		DoNothing		= 0,
+		EnableThenPlay	= 1,
+	}
+}
