@@ -32,7 +32,7 @@ public class alien_turret : alien_base {
 		
 		thisRenderer = transform.renderer;
 		// Hit flashing is turned off when the material has no color property.
-		if( thisRenderer.material.HasProperty( "color" ) ) {
+		if( thisRenderer.material.HasProperty( "_Color" ) ) {
 			normColor = thisRenderer.material.color;
 		} else {
 			bDoFlash = false;

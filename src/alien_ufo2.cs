@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
-using SystemEx;
 using ZenraRex;
-using AudioTools;
 
 
 using Random = UnityEngine.Random;

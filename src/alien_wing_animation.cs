@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using SystemEx;
 
 
 using Random = UnityEngine.Random;

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
-using SystemEx;
 using System.Collections.Generic;
 using Random = UnityEngine.Random;
 using ZenraRex;
-using AudioTools;
 
 public class gameController : MonoBehaviour
 {
@@ -86,6 +84,7 @@ public class gameController : MonoBehaviour
 		cameraBoundsV = worldBoundsV - platformController.instance.calculateCameraOffsetV();
 		cameraBoundsH = worldBoundsH - platformController.instance.calculateCameraOffsetH();
         camTransform = mainCamera.transform;
+        starFieldControl = FindObjectOfType(typeof(starFieldController)) as starFieldController;
 
 		CameraFade.StartAlphaFade(Color.black, true, 1.5f);
 				
@@ -336,6 +335,7 @@ public class gameController : MonoBehaviour
         {
             camTransform.position = length;
         }
+        starFieldControl.checkStarFieldPosition(camTransform.position);
 	}
 
     public bool isInWorldBounds(Vector3 posToCheck)

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System;
-using SystemEx;
 using System.Collections.Generic;
 using System.Linq;
 using ZenraRex;
-using AudioTools;
 
 
 using Random = UnityEngine.Random;

@@ -66,6 +66,13 @@ public class platformController : MonoBehaviour
 		// Kept across scene loads so the settings and this controller survive every
 		// Application.LoadLevel call below.
 		DontDestroyOnLoad( transform.gameObject );
+
+		// The inspector switch forces a platform; otherwise the device decides.
+		if( forcePlatform ){
+			gamePlatform		= forcedPlatform;
+		}else{
+			calculatePlatform();
+		}
 		
 		windows_Settings		= new win_Settings();
 		windows_Settings.loadWinSettings();
