@@ -62,6 +62,7 @@ public static class hostProgram
 			execute( line );
 		}
 		execute( "quit" );
+		Console.WriteLine( "== quit ==" );
 		return 0;
 	}
 
