@@ -158,7 +158,7 @@ public class TriggeredDespawner : MonoBehaviour
 
 	void OnTriggerEnter( Collider other )
 	{
-		if( !triggerLayers.Contains( other.gameObject.layer ) || !gameObject.activeInHierarchy ) { return; }
+		if( !triggerLayers.Contains( other.gameObject.layer ) ) { return; }
 		SpawnUtility.Despawn( transform );
 		if( listener != null ) { listener.Despawning( TriggeredSpawner.EventType.OnTrigger, transform ); }
 	}

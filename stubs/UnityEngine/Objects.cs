@@ -285,6 +285,5 @@ namespace UnityEngine
 			Vector3 dir = worldPosition - position;
 			if( dir != Vector3.zero ) { rotation = Quaternion.LookRotation( dir ); }
 		}
-		public void LookAt( Transform target ) { LookAt( target.position ); }
 	}
 }

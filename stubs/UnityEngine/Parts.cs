@@ -58,13 +58,11 @@ namespace UnityEngine
 		public float volume = 1f;
 		public bool bypassEffects;
 		public bool playOnAwake = true;
-		public AudioClip lastClip;
 		double m_EndTime = -1;
 
 		public bool isPlaying { get { return Time.time < m_EndTime; } }
 		public void PlayOneShot( AudioClip clip )
 		{
-			lastClip = clip;
 			m_EndTime = Time.time + ( clip != null ? clip.length : 0f );
 		}
 		public void Stop() { m_EndTime = -1; }

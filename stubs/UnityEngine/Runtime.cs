@@ -56,10 +56,10 @@ namespace UnityEngine
 		public static bool showCursor { get; set; } = true;
 	}
 
+	// Nothing is drawn.
 	public static class Cursor
 	{
-		public static Texture2D texture { get; private set; }
-		public static void SetCursor( Texture2D cursorTexture, Vector2 hotspot, CursorMode mode ) { texture = cursorTexture; }
+		public static void SetCursor( Texture2D cursorTexture, Vector2 hotspot, CursorMode mode ) { }
 	}
 
 	public struct Touch
