@@ -54,6 +54,15 @@ public sealed class gameSession : IDisposable
 
 	public void wait( float seconds ) { Engine.Run( seconds ); }
 
+	public static string[] press( string name ) { return new[] { "down " + name, "wait 0.1", "up " + name, "wait 0.1" }; }
+
+	// A cheat key works only while the player is in play.
+	public void skip( string key )
+	{
+		Assert.True( waitFor( () => gameController.instance.getPlayerTransform() != null, 5f ) );
+		run( press( key ) );
+	}
+
 	// Runs frames until the condition holds; false after maxSeconds.
 	public bool waitFor( Func<bool> condition, float maxSeconds, Action everyFrame = null )
 	{

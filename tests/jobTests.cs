@@ -8,14 +8,8 @@ public class jobTests
 {
 	static gameController game { get { return gameController.instance; } }
 
-	static string[] press( string name ) { return new[] { "down " + name, "wait 0.1", "up " + name, "wait 0.1" }; }
-
-	// A cheat key works only while the player is in play.
-	static void skip( gameSession g, string key )
-	{
-		Assert.True( g.waitFor( () => game.getPlayerTransform() != null, 5f ) );
-		g.run( press( key ) );
-	}
+	static string[] press( string name ) { return gameSession.press( name ); }
+	static void skip( gameSession g, string key ) { g.skip( key ); }
 
 	[Fact]
 	public void start_fades_to_the_main_menu_or_to_the_control_menu_with_a_pad()

@@ -92,8 +92,7 @@ public class ruleTests
 				// F10 jumps to the next multiple of ten; the next wave starts 4.5 s later.
 				while( true )
 				{
-					Assert.True( g.waitFor( () => gameController.instance.getPlayerTransform() != null, 5f ) );
-					g.run( "down F10", "wait 0.02", "up F10", "wait 0.1" );
+					g.skip( "F10" );
 					if( gameController.instance.getWaveNumber() == expected[i] ) { break; }
 					g.wait( 4.6f );
 				}
