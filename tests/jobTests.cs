@@ -8,8 +8,6 @@ public class jobTests
 {
 	static gameController game { get { return gameController.instance; } }
 
-	static string[] press( string name ) { return gameSession.press( name ); }
-	static void skip( gameSession g, string key ) { g.skip( key ); }
 
 	[Fact]
 	public void start_fades_to_the_main_menu_or_to_the_control_menu_with_a_pad()
@@ -185,11 +183,11 @@ public class jobTests
 		using( gameSession g = new gameSession( cheat: true ) )
 		{
 			g.startGame();
-			g.run( press( "F10" ) );
+			g.run( gameSession.press( "F10" ) );
 			g.wait( 2f );
 			Assert.StartsWith( "WAVE 11 INCOMING", gameSession.label( "lblGameOver" ) );
 			g.wait( 2.6f );
-			g.run( press( "F11" ) );
+			g.run( gameSession.press( "F11" ) );
 			g.wait( 2f );
 			Assert.StartsWith( "WAVE 12 INCOMING", gameSession.label( "lblGameOver" ) );
 			Assert.True( g.waitFor( () => game.getPlayerTransform() == null, 60f ) );	// hit by an enemy
@@ -208,11 +206,11 @@ public class jobTests
 			Assert.True( platformController.instance.isDemoMode );
 			for( int wave = 1; wave < 10; wave++ )
 			{
-				skip( g, "F2" );
+				g.skip( "F2" );
 				g.wait( 4.6f );
 			}
 			Assert.False( LevelSettings.IsGameOver );
-			skip( g, "F2" );
+			g.skip( "F2" );
 			Assert.True( LevelSettings.IsGameOver );
 			Assert.StartsWith( "DEMO VERSION", gameSession.label( "lblGameOver" ) );
 		}
@@ -250,16 +248,16 @@ public class jobTests
 			g.startGame();
 			for( int i = 0; i < 9; i++ )
 			{
-				skip( g, "F10" );
+				g.skip( "F10" );
 				g.wait( 4.6f );
 			}
 			for( int wave = 91; wave < 99; wave++ )
 			{
-				skip( g, "F11" );
+				g.skip( "F11" );
 				g.wait( 4.6f );
 			}
 			Assert.Equal( "[FF0000]WAVE [-][FFFFFF]99[-]", gameSession.label( "lblWaveNumber" ) );
-			skip( g, "F11" );
+			g.skip( "F11" );
 			Assert.Equal( "CONGRATULATIONS\n\n\n\nYOU WON!!!!\n\nTHANKS FOR PLAYING!!!", gameSession.label( "lblGameOver" ) );
 		}
 	}
