@@ -342,11 +342,17 @@ namespace UnityEngine
 
 		// ---- triggers -------------------------------------------------------------------------
 
+		// Enabled colliders on active objects: the ones triggers and raycasts see.
+		internal static Collider[] liveColliders()
+		{
+			return s_Colliders.Where( c => !c.m_Destroyed && c.enabled && c.gameObject.activeInHierarchy ).ToArray();
+		}
+
 		// Every pair of enabled sphere colliders on active objects that begin to overlap sends
 		// OnTriggerEnter(other) to the enabled scripts of both objects.
 		static void CheckTriggers()
 		{
-			Collider[] live = s_Colliders.Where( c => !c.m_Destroyed && c.enabled && c.gameObject.activeInHierarchy ).ToArray();
+			Collider[] live = liveColliders();
 			Vector3[] pos = live.Select( c => c.transform.position ).ToArray();
 			HashSet<long> now = new HashSet<long>();
 			List<Collider[]> entered = new List<Collider[]>();

@@ -123,9 +123,9 @@ namespace UnityEngine
 			hitInfo = new RaycastHit();
 			Vector3 dir = direction.normalized;
 			bool found = false;
-			foreach( Collider c in Engine.s_Colliders.ToArray() )
+			foreach( Collider c in Engine.liveColliders() )
 			{
-				if( c.m_Destroyed || !c.enabled || !c.gameObject.activeInHierarchy || ( layerMask & ( 1 << c.gameObject.layer ) ) == 0 ) { continue; }
+				if( ( layerMask & ( 1 << c.gameObject.layer ) ) == 0 ) { continue; }
 				Vector3 toCentre = c.transform.position - origin;
 				float c2 = toCentre.sqrMagnitude - c.radius * c.radius;
 				if( c2 <= 0 ) { continue; }
