@@ -139,7 +139,8 @@ public static class hostProgram
 		return go;
 	}
 
-	// What the player sees: the scene, the time, every visible label and sprite.
+	// What the player sees: the scene, the time, every visible label and sprite, then where the
+	// main camera draws the player, the enemies and the pick-ups.
 	public static string show()
 	{
 		StringWriter o = new StringWriter();
@@ -153,7 +154,36 @@ public static class hostProgram
 			if( s != null && s.enabled ) { sprites.Add( go.name ); }
 		}
 		if( sprites.Count > 0 ) { o.WriteLine( "  sprites: " + string.Join( " ", sprites ) ); }
+		Camera cam = Camera.main;
+		if( cam != null )
+		{
+			foreach( GameObject go in Engine.objects.Where( drawn ) )
+			{
+				Vector2? p = toScreen( cam, go.transform.position );
+				if( p != null ) { o.WriteLine( "  " + go.name + " at " + p.Value.x.ToString( "F0", CultureInfo.InvariantCulture ) + "," + p.Value.y.ToString( "F0", CultureInfo.InvariantCulture ) ); }
+			}
+		}
 		return o.ToString();
+	}
+
+	// The player, an enemy or a pick-up, active with its renderer on.
+	static bool drawn( GameObject go )
+	{
+		if( !go.activeInHierarchy || go.GetComponent<playerController>() == null && go.GetComponent<alien_base>() == null && go.tag != "power_up" ) { return false; }
+		Renderer r = go.GetComponent<Renderer>();
+		return r != null && r.enabled;
+	}
+
+	// A world point in screen pixels from the bottom left, the way Camera.ScreenToWorldPoint goes
+	// the other way; null when it is behind the camera or off the screen.
+	static Vector2? toScreen( Camera cam, Vector3 world )
+	{
+		Vector3 local = Quaternion.Inverse( cam.transform.rotation ) * ( world - cam.transform.position );
+		if( local.z <= 0f ) { return null; }
+		float halfH = (float)Math.Tan( cam.fieldOfView * 0.5f * Mathf.Deg2Rad ) * local.z;
+		float halfW = halfH * Screen.width / Screen.height;
+		Vector2 p = new Vector2( ( local.x / halfW + 1f ) * 0.5f * Screen.width, ( local.y / halfH + 1f ) * 0.5f * Screen.height );
+		return p.x < 0f || p.x > Screen.width || p.y < 0f || p.y > Screen.height ? (Vector2?)null : p;
 	}
 
 	// Active, with no disabled UIPanel on it or above it.
