@@ -169,9 +169,8 @@ public static class hostProgram
 	// The player, an enemy or a pick-up, active with its renderer on.
 	static bool drawn( GameObject go )
 	{
-		if( !go.activeInHierarchy || go.GetComponent<playerController>() == null && go.GetComponent<alien_base>() == null && go.tag != "power_up" ) { return false; }
 		Renderer r = go.GetComponent<Renderer>();
-		return r != null && r.enabled;
+		return r != null && r.isVisible && ( go.GetComponent<playerController>() != null || go.GetComponent<alien_base>() != null || go.tag == "power_up" );
 	}
 
 	// A world point in screen pixels from the bottom left, the way Camera.ScreenToWorldPoint goes
