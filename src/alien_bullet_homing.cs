@@ -51,6 +51,7 @@ public class alien_bullet_homing : MonoBehaviour {
 	}
     public void OnDespawned()
     {
-        isInitialised = true;
+        isInitialised = false;
+        CancelInvoke("killBullet");
     }
 }

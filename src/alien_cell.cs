@@ -52,9 +52,9 @@ public class alien_cell : alien_base {
 				if( antiClockwise ) {
 					rotateSpeed = rotateSpeed * -1;	
 				}
-				// Rotates around the point given by the normalised direction, not the centre
-				// itself, with the angle in degrees per frame equal to moveSpeed times deltaTime.
-				transform.RotateAround( trackTarget, Vector3.up, rotateSpeed );
+				// Rotates around the world centre, with the angle in degrees per frame equal to
+				// moveSpeed times deltaTime.
+				transform.RotateAround( gameControl.getWorldCentre(), Vector3.up, rotateSpeed );
 				
 			}
 			

@@ -19,6 +19,8 @@ public class alien_diamond : alien_base {
 	public override void OnSpawned() {
 		base.OnSpawned ();
         age = 1f;
+        // randomiseDirection waits for isInitialised, so the first heading is set here.
+        moveDirection = (gameControl.getPlayerPos() - thisTransform.position).normalized;
         randomiseDirection();
         // The first re-aim comes after 3 to 5 seconds, then every 1.5 to 3.5 seconds.
         InvokeRepeating("randomiseDirection", Random.Range(3.0f, 5.0f), Random.Range(1.5f, 3.5f));
@@ -61,11 +63,11 @@ public class alien_diamond : alien_base {
 		if( isInitialised ) {
             Vector3 thisPos = thisTransform.position;
             thisPos = thisPos + (moveDirection * moveSpeed * Time.deltaTime);
-            // On hitting the bounds the spread is cut to 0.05 so the next heading points almost
-            // straight at the player.
+            // On hitting the bounds the spread is cut to 0.05 (age 0.15 less the 0.1 step) so the
+            // next heading points almost straight at the player.
             if( !gameControl.moveWithinWorldBounds(ref thisPos) )
             {
-                age = 0.05f;
+                age = 0.15f;
                 randomiseDirection();
             }
             thisTransform.position = thisPos;

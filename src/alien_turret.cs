@@ -104,7 +104,8 @@ public class alien_turret : alien_base {
 			// Stop firing
             isTrackingPlayer = true;
 			// Cancels every pending call, including burst, flash and tracking timers, so none run
-			// on a pooled turret.
+			// on a pooled turret; a pending flash reset is done first so it comes back unflashed.
+			if( IsInvoking( "resetFlash" ) ) { resetFlash(); }
 			CancelInvoke();
 			// Call on parent class to release control back
 			base.OnDisable();
@@ -117,9 +118,8 @@ public class alien_turret : alien_base {
 		trackTarget.Normalize();
 		base.fireMissile( bulletPrefab, bulletSpeed, trackTarget );
 		burstCounter++;
-		// The counter is checked after it is increased, so a burst fires fireBurstCount plus one
-		// shots, e.g. 11 for 10.
-		if( burstCounter > fireBurstCount ) {
+		// The counter is checked after it is increased, so a burst fires fireBurstCount shots.
+		if( burstCounter >= fireBurstCount ) {
 			CancelInvoke("fireBurst");
 			Invoke ("startTracking", 1.0f);
 		}

@@ -90,31 +90,44 @@ public class fakeMobileInput : baseInput
             Vector3 calcRS = new Vector3(rightStickH, rightStickV, 0.0f) / 3.0f;
             // Stick deflection in -1..1 is divided by 3, so full tilt moves the knob 0.33 units
             // from its rest position.
-            rightStick.position = this.rightStickNormal + calcRS;
+            // A side whose joypad prefab is unset has no stick or buttons and is skipped.
+            if (rightStick != null)
+            {
+                rightStick.position = this.rightStickNormal + calcRS;
+            }
             Vector3 calcLS = new Vector3(leftStickH, leftStickV, 0.0f) / 3.0f;
-            leftStick.position = this.leftStickNormal + calcLS;
+            if (leftStick != null)
+            {
+                leftStick.position = this.leftStickNormal + calcLS;
+            }
 
             // check buttons
-            if (Input.GetButton("X360LB"))
+            if (leftStick != null)
             {
-                leftBtnNormal.enabled = false;
-                leftBtnPressed.enabled = true;
-            }
-            else
-            {
-                leftBtnNormal.enabled = true;
-                leftBtnPressed.enabled = false;
+                if (Input.GetButton("X360LB"))
+                {
+                    leftBtnNormal.enabled = false;
+                    leftBtnPressed.enabled = true;
+                }
+                else
+                {
+                    leftBtnNormal.enabled = true;
+                    leftBtnPressed.enabled = false;
+                }
             }
 
-            if (Input.GetButton("X360RB"))
+            if (rightStick != null)
             {
-                rightBtnNormal.enabled = false;
-                rightBtnPressed.enabled = true;
-            }
-            else
-            {
-                rightBtnNormal.enabled = true;
-                rightBtnPressed.enabled = false;
+                if (Input.GetButton("X360RB"))
+                {
+                    rightBtnNormal.enabled = false;
+                    rightBtnPressed.enabled = true;
+                }
+                else
+                {
+                    rightBtnNormal.enabled = true;
+                    rightBtnPressed.enabled = false;
+                }
             }
         }
     }

@@ -62,10 +62,10 @@ public class gameAudioManager : MonoBehaviour {
 		
 		// Clean out any old data in the array of audio sources
 		if( sources != null ) {
-			// Destroys the AudioSource components only, not their GameObjects, so each re-init
-			// leaves the old channel objects under this transform.
+			// Destroys the old channel objects and the old high-priority object with their sources.
+			Object.Destroy( highPriority.gameObject );
 			for( int i=0; i<sources.Length; i++ ) {
-				Object.Destroy (sources[i] );
+				Object.Destroy (sources[i].gameObject );
 				sources[i] = null;
 			}
 			sources = null;

@@ -14,8 +14,8 @@ public class highScoreManager : MonoBehaviour {
 	static private string 				scoreTag 			= sHSFile + "?tag=hsTableScores";
 	static private highScoreManager 	s_Instance 			= null;
 
-	// Use this for initialization
-	void Start () {
+	// Use this for initialization; in Awake so the table is loaded before any other Start reads it
+	void Awake () {
 	
 		// Defaults are written only when the file is missing; an existing file is loaded as is.
 		if ( !ES2.Exists(sHSFile) )

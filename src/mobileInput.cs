@@ -14,8 +14,8 @@ public class mobileInput : baseInput
     private bool buttonDown = false;
     private bool bHasSticks = false;
 
-    // enable easytouch
-    void Start()
+    // enable easytouch; in Awake so showSticks, called straight after AddComponent, removes these handlers
+    void Awake()
     {
         // Assumes an EasyTouch object exists in the scene; the handlers below drive start and fire
         // until sticks are shown.

@@ -15,7 +15,7 @@ public class WaypointHelper : MonoBehaviour
 			    foreach(Transform pathGroup in transform)
 				{
 					if(pathGroup.childCount < 2){
-						return;
+						continue;
 					}
 					var colorTag = pathGroup.GetComponent<pathColor>();
 					if(colorTag == null || colorTag.visibleInEditor){

@@ -13,9 +13,10 @@ public class win_Settings
 	
 	public void loadWinSettings()
 	{
-		// Any reported joystick counts as a connected pad.
+		// Any reported joystick with a name counts as a connected pad; an unplugged one stays
+		// listed with an empty name.
 		string[] joystickNames = Input.GetJoystickNames();
-		if( joystickNames.Length > 0 ){ xboxPad_Connected 		= true;	}
+		if( System.Array.Exists( joystickNames, n => !string.IsNullOrEmpty( n ) ) ){ xboxPad_Connected 		= true;	}
 		else{ xboxPad_Connected	= false; }
 		
 		if( ES2.Exists( settingsFile ) ){

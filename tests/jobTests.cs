@@ -224,6 +224,14 @@ public class jobTests
 		drive<ouyaInput>( "--force ouyaConsole", false, "down StartButton", new[] { "axis Horizontal 1", "axis X360RSHorizontal 1" } );
 		drive<mobileInput>( "--platform Android", false, "touch 1 640 400 down", new[] { "touch 2 160 160 down", "touch 2 260 160 move", "touch 3 1120 160 down", "touch 3 1220 160 move" } );
 		drive<fakeMobileInput>( "--force mobileTouch", false, "down StartButton", new[] { "axis Horizontal 1", "axis X360RSHorizontal 1" } );
+		// With one fake joypad unset, the other still shows the sticks (the session fails on any error).
+		using( gameSession g = new gameSession( "--force mobileTouch" ) )
+		{
+			platformController.instance.fakeRightJoypadPrefab = null;
+			g.startGame( "down StartButton", "up StartButton" );
+			g.run( "axis Horizontal 1", "down X360LB" );
+			g.wait( 0.5f );
+		}
 	}
 
 	static void drive<T>( string args, bool padScheme, string start, string[] moveAndFire ) where T : baseInput

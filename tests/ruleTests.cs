@@ -16,6 +16,8 @@ public class ruleTests
 	{
 		using( gameSession g = new gameSession() )
 		{
+			// Read on the splash, which has no manager: one is made with the table already loaded.
+			Assert.Equal( 1000000, highScoreManager.instance.getHighScore() );
 			g.wait( 5f );
 			highScoreManager table = gameSession.find<highScoreManager>();
 			Assert.False( table.isHighScore( 1000 ) );
@@ -224,6 +226,37 @@ public class ruleTests
 			Assert.Equal( script.hitColor, script.secondaryMesh.renderer.material.color );
 			g.wait( 0.1f );
 			Assert.Equal( Color.white, turret.renderer.material.color );
+			// Despawned while still flashing, it comes back from the pool in its own colour.
+			SpawnUtility.Spawn( game.getPlayerTransform().GetComponent<playerController>().bulletPrefab, turret.position - new Vector3( 0f, 0f, 10f ), Quaternion.identity );
+			g.wait( 0.05f );
+			SpawnUtility.Despawn( turret );
+			Assert.Same( turret, SpawnUtility.Spawn( gameSession.find<trigSpawnManager>().alien_turret_normal, turret.position, Quaternion.identity ) );
+			Assert.Equal( Color.white, turret.renderer.material.color );
+		}
+	}
+
+	[Fact]
+	public void a_homing_bullet_despawned_by_a_hit_and_reused_lives_its_whole_lifespan()
+	{
+		using( gameSession g = new gameSession( cheat: true ) )
+		{
+			g.startGame();
+			trigSpawnManager waves = gameSession.find<trigSpawnManager>();
+			Transform homingBullet = waves.alien_turret_homing.GetComponent<alien_base>().bulletPrefab;
+			alien_base enemy = SpawnUtility.Spawn( waves.alien_diamond_red, new Vector3( 100f, hostScenes.ARENA_Y, 100f ), Quaternion.identity ).GetComponent<alien_base>();
+			Transform mark = new GameObject( "mark" ).transform;
+			mark.position = new Vector3( 100f, hostScenes.ARENA_Y, 150f );
+			enemy.fireHomingMissile( homingBullet, 1f, 4f, mark );
+			Transform bullet = Engine.objects.Last( o => o.activeInHierarchy && o.GetComponent<alien_bullet_homing>() != null ).transform;
+			g.wait( 1f );
+			// A hit despawns it, as the kit's Killable does; the next shot reuses it.
+			SpawnUtility.Despawn( bullet );
+			enemy.fireHomingMissile( homingBullet, 1f, 4f, mark );
+			Assert.True( bullet.gameObject.activeSelf );
+			g.wait( 3.5f );
+			Assert.True( bullet.gameObject.activeSelf );
+			g.wait( 1f );
+			Assert.False( bullet.gameObject.activeSelf );
 		}
 	}
 }

@@ -324,6 +324,11 @@ namespace UnityEngine
 			}
 		}
 
+		internal static bool IsInvoking( MonoBehaviour target, string method )
+		{
+			return s_Invokes.Exists( e => !e.cancelled && e.target == target && e.method == method );
+		}
+
 		// Due calls run whether or not the object is active; a destroyed object's are dropped.
 		static void RunInvokes()
 		{

@@ -200,6 +200,7 @@ namespace UnityEngine
 		}
 		public void CancelInvoke() { Engine.CancelInvoke( this, null ); }
 		public void CancelInvoke( string methodName ) { Engine.CancelInvoke( this, methodName ); }
+		public bool IsInvoking( string methodName ) { return Engine.IsInvoking( this, methodName ); }
 	}
 
 	public class Transform : Component, IEnumerable
