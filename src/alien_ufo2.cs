@@ -1,10 +1,5 @@
 using UnityEngine;
-using System;
-using ZenraRex;
 
-
-using Random = UnityEngine.Random;
-	
 public class alien_ufo2 : alien_base
 {
 	private Transform playerTransform;

@@ -1,10 +1,4 @@
 using UnityEngine;
-using System;
-
-
-using Random = UnityEngine.Random;
-
-
 
 public class alien_wing_animation : MonoBehaviour {
 

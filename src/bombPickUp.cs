@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZenraRex;
 
 [RequireComponent (typeof (TriggeredDespawner))]
 public class bombPickUp : MonoBehaviour {

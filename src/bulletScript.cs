@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZenraRex;
 
 public class bulletScript : MonoBehaviour {
    	

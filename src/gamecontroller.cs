@@ -1,7 +1,5 @@
 using UnityEngine;
-using System;
 using System.Collections.Generic;
-using Random = UnityEngine.Random;
 using ZenraRex;
 
 public class gameController : MonoBehaviour

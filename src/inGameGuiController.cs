@@ -2,10 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZenraRex;
-
-
-using Random = UnityEngine.Random;
 
 public class inGameGuiController : MonoBehaviour {
 	

@@ -1,9 +1,7 @@
 // Stand-in for Unity's engine API (UnityEngine): time, application, screen, cursor and input.
 // Time is simulated (the frame loop in Engine.cs advances it); input is a device fed by the
 // host, so a "Down" reads true only in the first frame after the press.
-using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
