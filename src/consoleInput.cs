@@ -6,12 +6,12 @@ using UnityEngine;
 public class consoleInput : baseInput
 {
 	/// <summary>
-	/// Scheme 2 means the gamepad path; any other value falls back to keyboard and mouse, so isKBM
+	/// WIN_XPAD means the gamepad path; any other value falls back to keyboard and mouse, so isKBM
 	/// always tracks the branch taken.
 	/// </summary>
 	private void Update()
     {
-        if (platformController.instance.windows_Settings.control_Scheme == 2)
+        if (platformController.instance.windows_Settings.control_Scheme == win_Settings.WIN_XPAD)
         {
             this.UpdateXPAD();
             this.isKBM = false;

@@ -98,7 +98,7 @@ public class guiController : MonoBehaviour
 
             case platformController.platformType.gameConsole:
                     string imageToUse = "console_image";
-                    if (platformController.instance.windows_Settings.control_Scheme == 2)
+                    if (platformController.instance.windows_Settings.control_Scheme == win_Settings.WIN_XPAD)
                     {
                         foreach (UILabel startLabel in startLabels)
                         {

@@ -37,10 +37,10 @@ public class playerController : MonoBehaviour {
 	}
 	
 	public void Init() {
-		// Console builds using control scheme 1 move at a fixed speed regardless of how far the
+		// Console builds using the WIN_KBM scheme move at a fixed speed regardless of how far the
 		// stick is pushed.
 		if(platformController.gamePlatform == platformController.platformType.gameConsole &&
-		   platformController.instance.windows_Settings.control_Scheme ==	1) {
+		   platformController.instance.windows_Settings.control_Scheme ==	win_Settings.WIN_KBM) {
 			doAnalogueMovement = false;
 		}
 		playerTransform = this.transform;										// Cache player's transform.

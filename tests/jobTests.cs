@@ -35,7 +35,7 @@ public class jobTests
 			g.run( "click cbRemember", "click btnX360" );
 			g.wait( 1.5f );
 			Assert.Equal( "attractLoopGlobal", gameSession.scene );
-			Assert.Equal( 2, ES2.Load<int>( "game_Settings?tag=control_Scheme" ) );
+			Assert.Equal( win_Settings.WIN_XPAD, ES2.Load<int>( "game_Settings?tag=control_Scheme" ) );
 			Assert.False( ES2.Load<bool>( "game_Settings?tag=askOnStartUp" ) );
 		}
 	}
