@@ -90,17 +90,17 @@ public class alien_base : MonoBehaviour {
 		// normalised vector.
 		Transform bulletTransform = SpawnUtility.Spawn( bulletPrefab, thisTransform.position, thisTransform.rotation );
         gameAudioManager.instance.playEnemyShootSound();
-		alien_bullet bulletRB = bulletTransform.GetComponent <alien_bullet>();
-		bulletRB.moveSpeed = bulletSpeed;
-		bulletRB.fireToward( fireAt );
+		alien_bullet bullet = bulletTransform.GetComponent <alien_bullet>();
+		bullet.moveSpeed = bulletSpeed;
+		bullet.fireToward( fireAt );
 	}
 	public virtual void fireHomingMissile( Transform bulletPrefab, float bulletSpeed, float homingBulletAge, Transform fireAt ) {
 		Transform bulletTransform = SpawnUtility.Spawn( bulletPrefab, thisTransform.position, thisTransform.rotation );
         gameAudioManager.instance.playEnemyHomingShootSound();
-		alien_bullet_homing bulletRB = bulletTransform.GetComponent <alien_bullet_homing>();
-		bulletRB.moveSpeed = bulletSpeed;
-		bulletRB.lifeSpan = homingBulletAge;
-		bulletRB.fireAt( fireAt );
+		alien_bullet_homing bullet = bulletTransform.GetComponent <alien_bullet_homing>();
+		bullet.moveSpeed = bulletSpeed;
+		bullet.lifeSpan = homingBulletAge;
+		bullet.fireAt( fireAt );
 	}
 	
 	// When SpawnUtility.Spawn() is called...	

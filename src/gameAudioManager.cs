@@ -77,24 +77,24 @@ public class gameAudioManager : MonoBehaviour {
 		sources = new AudioSource[audioChannels];
 		// Fills the array with audiosources
 		for( int i=0; i<audioChannels; i++ ) {
-			string parentName = "audioChannel";
+			string channelName = "audioChannel";
 			
-			GameObject audioSource = new GameObject();
-			audioSource.name = parentName + (i.ToString());
-			audioSource.transform.parent = this.transform;
-			audioSource.AddComponent<AudioSource>();
-			sources[i] = audioSource.GetComponent<AudioSource>();
+			GameObject channelObject = new GameObject();
+			channelObject.name = channelName + (i.ToString());
+			channelObject.transform.parent = this.transform;
+			channelObject.AddComponent<AudioSource>();
+			sources[i] = channelObject.GetComponent<AudioSource>();
 			
 			sources[i].bypassEffects = true;
 			sources[i].playOnAwake = false;
 			sources[i].volume = fxVolume;
 		}
 		
-		GameObject audioSource2 = new GameObject();
-		audioSource2.name = "highPriorityAudioFX";
-		audioSource2.transform.parent = this.transform;
-		audioSource2.AddComponent<AudioSource>();
-		highPriority = audioSource2.GetComponent<AudioSource>();
+		GameObject highPriorityObject = new GameObject();
+		highPriorityObject.name = "highPriorityAudioFX";
+		highPriorityObject.transform.parent = this.transform;
+		highPriorityObject.AddComponent<AudioSource>();
+		highPriority = highPriorityObject.GetComponent<AudioSource>();
 		highPriority.bypassEffects = true;
 		highPriority.playOnAwake = false;
 		// Jingles play at 1.75 times the effect volume, e.g. 0.55 gives about 0.96.

@@ -310,28 +310,28 @@ public class gameController : MonoBehaviour
 		pos.y = cameraHeight;
         camTransform.position = Vector3.SmoothDamp(camTransform.position, pos, ref camVelocity, cameraDamp);
            
-		Vector3 length = camTransform.position;
-		if(length.x < -cameraBoundsH)
+		Vector3 camPos = camTransform.position;
+		if(camPos.x < -cameraBoundsH)
 		{
-			length.x = -cameraBoundsH;
+			camPos.x = -cameraBoundsH;
 		}
-		else if( length.x > cameraBoundsH )
+		else if( camPos.x > cameraBoundsH )
 		{
-			length.x = cameraBoundsH;
-		}
-		
-		if(length.z < -cameraBoundsV)
-		{
-			length.z = -cameraBoundsV;
-		}
-		else if( length.z > cameraBoundsV )
-		{
-			length.z = cameraBoundsV;
+			camPos.x = cameraBoundsH;
 		}
 		
-		if (length != camTransform.position)
+		if(camPos.z < -cameraBoundsV)
+		{
+			camPos.z = -cameraBoundsV;
+		}
+		else if( camPos.z > cameraBoundsV )
+		{
+			camPos.z = cameraBoundsV;
+		}
+		
+		if (camPos != camTransform.position)
         {
-            camTransform.position = length;
+            camTransform.position = camPos;
         }
         starFieldControl.checkStarFieldPosition(camTransform.position);
 	}

@@ -12,11 +12,11 @@ public class heapPreLoader : MonoBehaviour
         {
             // heapSize is in megabytes, allocated as 1 KB blocks, so a heapSize of 64 gives 65536
             // blocks.
-            int MB = platformController.heapSize * 1024;
+            int numBlocks = platformController.heapSize * 1024;
 
-            object[] bigArray = new object[MB];
+            object[] bigArray = new object[numBlocks];
 
-            for (int i = 0; i < MB; i++)
+            for (int i = 0; i < numBlocks; i++)
             {
                 bigArray[i] = new byte[1024];
             }

@@ -40,8 +40,8 @@ public class trigSpawnListener : TriggeredSpawnerListener {
 
 		alien_ship4 aiScript4 = spawnedTrans.GetComponent<alien_ship4>();										// try to get the alien_ship4 script attached to the object that just spawned.
 		if(aiScript4 != null) {																					// if this spawned object is actually an alien_ship4
-			string npPathNum    = sender.name.Substring(sender.name.Length - 2);								// get the last two characters of the spawner's name
-			aiScript4.setPathName("aiPathShip4" + npPathNum);													// set the target path this ship needs to follow.
+			string nPathNum     = sender.name.Substring(sender.name.Length - 2);								// get the last two characters of the spawner's name
+			aiScript4.setPathName("aiPathShip4" + nPathNum);													// set the target path this ship needs to follow.
 		}	
 
 		alien_base baseScript = spawnedTrans.GetComponent<alien_base>();										// try to get the alien_base script attached to the object that just spawned.
