@@ -26,8 +26,7 @@ public class alien_bullet_homing : MonoBehaviour {
             // applied.
             Vector3 targetedHeading = theTarget.position - thisTransform.position;
             targetedHeading.Normalize();
-            targetedHeading = (thisTransform.position + (targetedHeading * moveSpeed * Time.deltaTime));
-            thisTransform.position = targetedHeading;
+            thisTransform.position += targetedHeading * moveSpeed * Time.deltaTime;
             if (!gameController.instance.isInWorldBounds(thisTransform.position))
             {
                 // Cancels the lifetime timer so a pooled bullet is not despawned a second time

@@ -24,7 +24,7 @@ public class fakeMobileInput : baseInput
         this.bHasSticks = true;
         if (platformController.instance.fakeLeftJoypadPrefab != null)
         {
-            UIAnchor obj = (UIAnchor)platformController.instance.fakeLeftJoypadPrefab;
+            UIAnchor obj = platformController.instance.fakeLeftJoypadPrefab;
             this.leftStick = obj.transform.Find("joyStick").transform;
             this.leftStickNormal = this.leftStick.position;
             this.leftBtnNormal = obj.transform.Find("button_Normal").GetComponent<UISprite>();
@@ -37,7 +37,7 @@ public class fakeMobileInput : baseInput
 
         if (platformController.instance.fakeRightJoypadPrefab != null)
         {
-            UIAnchor obj = (UIAnchor)platformController.instance.fakeRightJoypadPrefab;
+            UIAnchor obj = platformController.instance.fakeRightJoypadPrefab;
             this.rightStick = obj.transform.Find("joyStick").transform;
             this.rightStickNormal = this.rightStick.position;
             this.rightBtnNormal = obj.transform.Find("button_Normal").GetComponent<UISprite>();
