@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// blink n g u i label.
+/// Blinks an NGUI label.
 /// </summary>
 public class blinkNGUILabel : MonoBehaviour
 {

@@ -59,7 +59,7 @@ public class guiController : MonoBehaviour
         // create input device
         guiInput = platformController.CreateInputDevice(this.gameObject, false);
         
-        // register ntgui events
+        // register ngui events
         for (int i = 0; i < attractLoop.Length; i++)
         {
             attractLoop[i].onTransitionInCompleted = new guiPanelController.onTransitionInCompleteEvent(onAttractPanelInComplete);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// gui ngui panel controller. Own class to wrap NTGUI.
+/// gui ngui panel controller. Own class to wrap NGUI.
 /// </summary>
 public class guiPanelController : MonoBehaviour
 {

@@ -15,7 +15,7 @@ public class playerController : MonoBehaviour {
 	public float shootSpeed 		= 0.1f;			//  Max time between player shots.
 	public float spawnInvulTime     = 2.0f;			//	how long player should be invulnerable for when spawning.
 	public float spawnFlashSpeed    = 0.5f;			//  how quickly the player should flash when spawning.
-	public baseInput playerInput;					//  input system that we get the commands from, is either joypadInput or USI_XboxInputCombined
+	public baseInput playerInput;					//  input system that we get the commands from, the baseInput that platformController.CreateInputDevice made
 	private Transform playerTransform;				//  cached player transform object.
 	private Transform turretTransform;				//  cache turret transform object.
 	private float lastShotTime;						//  cached the time the last shot was fired at
